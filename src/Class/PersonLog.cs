@@ -1,0 +1,29 @@
+using IxlaZo.Models;
+using System.Web;
+
+namespace IxlaZo.Class
+{
+    public class PersonResp
+    {
+        public bool success { get; set; }
+        public string message { get; set; }
+        public PersonArray[] listPersons { get; set; }
+    }
+    public class PersonArray
+    {
+        public long personID { get; set; }
+        public string firstname { get; set; }
+        public string lastname { get; set; }
+
+
+
+        public static PersonArray addPerson(Person person)
+        {
+            PersonArray personz = new PersonArray();
+            personz.firstname = person.FirstName;
+            personz.lastname = person.LastName;
+            personz.personID = person.PersonID;
+            return personz;
+        }
+    }
+}
