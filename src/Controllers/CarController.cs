@@ -42,7 +42,7 @@ namespace IxlaZo.Controllers
             CarResp carsResp = new CarResp();
 
 
-            long Id = Convert.ToInt64(id);
+            long.TryParse(id, out long Id);
             Car car = db.Cars.Find(Id);
             if (car == null)
             {
@@ -70,7 +70,7 @@ namespace IxlaZo.Controllers
 
 
 
-            long Id = Convert.ToInt64(userID);
+            long.TryParse(userID, out long Id);
             Person p = db.People.Find(Id);
             if(p == null)
             {
@@ -117,7 +117,7 @@ namespace IxlaZo.Controllers
         [Route("api/EditCar/{id}")]
         public IHttpActionResult EditCar(CarReq carReq, string id)
         {
-            long Id = Convert.ToInt64(id);
+            long.TryParse(id, out long Id);
             Car car = db.Cars.Find(Id);
             if (car == null)
             {

@@ -43,7 +43,7 @@ namespace IxlaZo.Controllers
 
 
 
-            long Id = Convert.ToInt64(id);
+            long.TryParse(id, out long Id);
             Person person = db.People.Find(Id);
             if(person == null)
             {
@@ -88,7 +88,7 @@ namespace IxlaZo.Controllers
         [Route("api/EditPerson/{id}")]
         public IHttpActionResult EditPerson(PersonReq personReq, string id)
         {
-            long Id = Convert.ToInt64(id);
+            long.TryParse(id, out long Id);
             Person p = db.People.Find(Id);
             if (p == null)
             {
