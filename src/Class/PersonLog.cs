@@ -19,11 +19,11 @@ namespace IxlaZo.Class
 
         public static PersonArray addPerson(Person person)
         {
-            PersonArray personz = new PersonArray();
-            personz.firstname = person.FirstName;
-            personz.lastname = person.LastName;
-            personz.personID = person.PersonID;
-            return personz;
+            PersonArray personArray = new PersonArray();
+            personArray.firstname = person.FirstName;
+            personArray.lastname = person.LastName;
+            personArray.personID = person.PersonID;
+            return personArray;
         }
     }
 }
