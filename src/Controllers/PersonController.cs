@@ -66,9 +66,7 @@ namespace IxlaZo.Controllers
         [Route("api/AddPerson")]
         public IHttpActionResult addPerson(PersonReq personReq)
         {
-            Person p = new Person();
-
-            p = PersonReq.createPerson(personReq);
+            Person p = PersonReq.createPerson(personReq);
             try
             {
                 db.People.Add(p);
